@@ -1,0 +1,7 @@
+namespace ZalsaNia.Erp.Kernel.Interface
+{
+    public interface IDisconnect
+	{
+		void Disconnect();
+	}
+}

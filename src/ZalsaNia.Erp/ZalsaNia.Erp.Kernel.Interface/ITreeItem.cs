@@ -1,0 +1,14 @@
+namespace ZalsaNia.Erp.Kernel.Interface
+{
+	public interface ITreeItem
+	{
+		
+		ITreeItem NewItem();
+		
+		void AddChildItem(ITreeItem childItem);
+		
+		void RemoveChildItem(ITreeItem childItem);
+		
+		void Delete();
+	}
+}

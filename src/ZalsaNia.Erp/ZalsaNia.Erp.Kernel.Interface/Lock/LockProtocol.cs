@@ -1,0 +1,9 @@
+namespace ZalsaNia.Erp.Kernel.Interface.Lock
+{
+	public enum LockProtocol
+	{
+		Undefined,
+		NetTcp,
+		Http
+	}
+}
