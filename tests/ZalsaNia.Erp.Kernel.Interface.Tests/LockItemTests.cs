@@ -53,13 +53,14 @@ namespace ZalsaNia.Erp.Kernel.Interface.Tests
 		[Fact]
 		public void DataContractSerializerCarriesEveryDataMember()
 		{
+			var original = NewLock();
 			var serializer = new DataContractSerializer(typeof(LockItemBase));
 			var stream = new MemoryStream();
-			serializer.WriteObject(stream, NewLock());
+			serializer.WriteObject(stream, original);
 			stream.Position = 0;
 			var copy = (LockItemBase)serializer.ReadObject(stream);
-			Assert.Equal(NewLock().ToString(), copy.ToString());
-			Assert.Equal(NewLock().LockClientInfo.Address(), copy.LockClientInfo.Address());
+			Assert.Equal(original.ToString(), copy.ToString());
+			Assert.Equal(original.LockClientInfo.Address(), copy.LockClientInfo.Address());
 			Assert.Null(copy.LockClientInfo.ILockServiceCallback);
 		}
 	}
