@@ -50,18 +50,26 @@ namespace ZalsaNia.Erp.Kernel.Interface.Tests
 			Assert.Equal(client.ToString(), client.Address());
 		}
 
+		private static T RoundTrip<T>(T original)
+		{
+			var serializer = new DataContractSerializer(typeof(T));
+			var stream = new MemoryStream();
+			serializer.WriteObject(stream, original);
+			stream.Position = 0;
+			return (T)serializer.ReadObject(stream);
+		}
+
 		[Fact]
 		public void DataContractSerializerCarriesEveryDataMember()
 		{
 			var original = NewLock();
-			var serializer = new DataContractSerializer(typeof(LockItemBase));
-			var stream = new MemoryStream();
-			serializer.WriteObject(stream, original);
-			stream.Position = 0;
-			var copy = (LockItemBase)serializer.ReadObject(stream);
+			var copy = RoundTrip(original);
 			Assert.Equal(original.ToString(), copy.ToString());
 			Assert.Equal(original.LockClientInfo.Address(), copy.LockClientInfo.Address());
 			Assert.Null(copy.LockClientInfo.ILockServiceCallback);
+
+			var subscription = RoundTrip(new LockSubscription { EntityName = "Invoice", IdEntity = 42, LockClientId = "client-1", LockSessionId = "session-1" });
+			Assert.Equal(("Invoice", 42, "client-1", "session-1"), (subscription.EntityName, subscription.IdEntity, subscription.LockClientId, subscription.LockSessionId));
 		}
 	}
 }
