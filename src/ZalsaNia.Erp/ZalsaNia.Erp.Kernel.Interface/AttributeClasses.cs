@@ -4,7 +4,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 
 
-namespace  ZalsaNia.Erp.Kernel.Interface
+namespace ZalsaNia.Erp.Kernel.Interface
 {
 
 	[AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
@@ -64,11 +64,11 @@ namespace  ZalsaNia.Erp.Kernel.Interface
 		public override bool IsValid(object value)
 		{
 			var ret = true;
-			if ((value == null))
+			if (value == null)
 			{
 				ret = true;
 			}
-			else if ((Conversions.ToDecimal(value) < 0))
+			else if (Conversions.ToDecimal(value) < 0)
 			{
 				ret = false;
 			}
